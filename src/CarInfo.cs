@@ -1,0 +1,8 @@
+namespace SOSSData
+{
+    public class CarInfo
+    {
+        public string LicenseNumber { get; set; }
+        public string FullLicense { get; set; }
+    }
+}
