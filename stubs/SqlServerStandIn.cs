@@ -47,6 +47,15 @@ namespace SqlServerStandIn
 			this.Inner.Close();
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				this.Inner.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
 		protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
 		{
 			return new StandInTransaction(this, this.Inner.BeginTransaction(isolationLevel));
