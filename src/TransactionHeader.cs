@@ -197,4 +197,3 @@ namespace SOSSData
 		}
 	}
 }
-#pragma warning restore 1591

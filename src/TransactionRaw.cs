@@ -377,4 +377,3 @@ namespace SOSSData
 		}
 	}
 }
-#pragma warning restore 1591

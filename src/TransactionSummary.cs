@@ -217,4 +217,3 @@ namespace SOSSData
 		}
 	}
 }
-#pragma warning restore 1591

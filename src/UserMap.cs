@@ -97,4 +97,3 @@ namespace SOSSData
 		}
 	}
 }
-#pragma warning restore 1591
